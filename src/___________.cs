@@ -1,0 +1,35 @@
+using Peppermint.DataBinding;
+using UnityEngine;
+
+/// <summary>
+/// Bloodline evolution screen view model; no bindable state yet.
+/// </summary>
+public class 修真_血脉进化视图 : BaseViewModel<修真_血脉进化视图>
+{
+    protected override void OnStart()
+    {
+
+    }
+
+    void OnEnable()
+    {
+        
+    }
+
+    void OnDisable()
+    {
+        
+    }
+
+
+    public override void OnShowStart()
+    {
+
+    }
+
+    public void OnHide()
+    {
+
+    }
+
+}
