@@ -1,0 +1,7 @@
+namespace Hope.Common.Protocol
+{
+    public class JsonItem<T>
+    {
+        public T attributes;
+    }
+}
