@@ -9,17 +9,28 @@ using UnityEngine;
 
 namespace Peppermint.DataBinding
 {
+    internal static class Bindable
+    {
+        /// <summary>
+        /// Sets the field and raises PropertyChanged when the value changes.
+        /// </summary>
+        public static bool SetProperty<T>(object sender, PropertyChangedEventHandler propertyChanged, ref T field, T value, string propertyName)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+                return false;
+            field = value;
+            propertyChanged?.Invoke(sender, new PropertyChangedEventArgs(propertyName));
+            return true;
+        }
+    }
+
     public abstract class BindableObject : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
-            if (EqualityComparer<T>.Default.Equals(field, value))
-                return false;
-            field = value;
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-            return true;
+            return Bindable.SetProperty(this, PropertyChanged, ref field, value, propertyName);
         }
     }
 
@@ -32,11 +43,7 @@ namespace Peppermint.DataBinding
 
         protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
-            if (EqualityComparer<T>.Default.Equals(field, value))
-                return false;
-            field = value;
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-            return true;
+            return Bindable.SetProperty(this, PropertyChanged, ref field, value, propertyName);
         }
     }
 
