@@ -169,11 +169,6 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message)
-        {
-            Console.WriteLine(message);
-        }
-
         public static void LogFormat(string format, params object[] args)
         {
             Console.WriteLine(format, args);
@@ -204,8 +199,8 @@ namespace UnityEngine
         internal static readonly List<Object> destroying = new List<Object>();
         private static long _frameCount;
 
-        public static double Time { get; private set; }
-        public static float DeltaTime { get; private set; }
+        internal static double Time { get; private set; }
+        internal static float DeltaTime { get; private set; }
 
         public static void Frame(float seconds)
         {
