@@ -26,6 +26,9 @@ public static class WebModelConverter
     {
         var list = JsonConvert.DeserializeObject<ListJsonData<T>>(str);
         List<T> result = new List<T>();
+        // Null JSON or a null data gives an empty list.
+        if (list == null || list.data == null)
+            return result;
         // Items keep their order in data, and each adds its attributes even if null.
         foreach (JsonItem<T> item in list.data)
         {

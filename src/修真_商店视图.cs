@@ -16,6 +16,7 @@ public class 修真_商店视图 : BaseViewModel<修真_商店视图>
         var _1 = new 商店物品视图();
         var _2 = new 商店物品视图();
         var _3 = new 商店物品视图();
+        var _4 = new 商店物品视图();
         
         // Items are added before their fields are set, so each field change goes through
         // SetProperty on an object already in the list.
@@ -23,7 +24,8 @@ public class 修真_商店视图 : BaseViewModel<修真_商店视图>
         商店物品列表.Add(_1);
         商店物品列表.Add(_2);
         商店物品列表.Add(_3);
-        // List order is display order: _ first, then _1, _2, _3.
+        商店物品列表.Add(_4);
+        // List order is display order: _ first, then _1, _2, _3, _4.
         _.图片名 = "灵草";
         _.物品名 = "灵草";
         _.限购量 = 5;
@@ -42,11 +44,11 @@ public class 修真_商店视图 : BaseViewModel<修真_商店视图>
         _2.货币 = "美子";
         _2.价值 = 123456;
         
-        _2.图片名 = "飞剑";
-        _2.物品名 = "大保健";
-        _2.限购量 = 20;
-        _2.货币 = "越南盾";
-        _2.价值 = 3;
+        _4.图片名 = "飞剑";
+        _4.物品名 = "大保健";
+        _4.限购量 = 20;
+        _4.货币 = "越南盾";
+        _4.价值 = 3;
         
         _3.图片名 = "护腿";
         _3.物品名 = "大裤衩";

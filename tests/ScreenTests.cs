@@ -30,7 +30,7 @@ public class ScreenTests
         Assert.False(背包.护腿.是否有物品);
 
         var 商店 = Scene.Start<修真_商店视图>();
-        Assert.Equal(new[] { "灵草", "大补丸", "大保健", "大裤衩" }, 商店.商店物品列表.Select(p => p.物品名));
+        Assert.Equal(new[] { "灵草", "大补丸", "补肾灵", "大裤衩", "大保健" }, 商店.商店物品列表.Select(p => p.物品名));
 
         var 人物界面 = Scene.Start<修真_人物界面视图>();
         Assert.Equal(1234567, 人物界面.人物属性列表.Single(p => p.属性名称 == "防御").属性数值);

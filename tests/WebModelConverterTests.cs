@@ -20,7 +20,7 @@ public class WebModelConverterTests
     }
 
     [Fact]
-    public void ConvertToListKeepsOrderAndNullAttributes()
+    public void ConvertToListKeepsOrderAndNullAttributesAndGivesAnEmptyListForNoData()
     {
         var list = WebModelConverter.ConvertToList<物品>("{\"data\":[{\"attributes\":{\"名字\":\"灵草\",\"数量\":3}},{\"attributes\":null},{\"attributes\":{\"名字\":\"乌石\"}}]}");
 
@@ -28,5 +28,8 @@ public class WebModelConverterTests
         Assert.Equal("灵草", list[0].名字);
         Assert.Null(list[1]);
         Assert.Equal("乌石", list[2].名字);
+
+        Assert.Empty(WebModelConverter.ConvertToList<物品>("{\"data\":null}"));
+        Assert.Empty(WebModelConverter.ConvertToList<物品>("null"));
     }
 }
