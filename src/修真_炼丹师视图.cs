@@ -14,16 +14,16 @@ public class 修真_炼丹师视图 : BaseViewModel<修真_炼丹师视图>
     protected override void OnStart()
     {
         // Three sample pills; list order is display order.
-        var _ = new 丹药物品视图();
-        var _1 = new 丹药物品视图();
-        var _2 = new 丹药物品视图();
-        丹药物品列表.Add(_);
-        丹药物品列表.Add(_1);
-        丹药物品列表.Add(_2);
+        var 甲 = new 丹药物品视图();
+        var 乙 = new 丹药物品视图();
+        var 丙 = new 丹药物品视图();
+        丹药物品列表.Add(甲);
+        丹药物品列表.Add(乙);
+        丹药物品列表.Add(丙);
         
-        _.丹药名 = "一品大还丹";
-        _1.丹药名 = "一品气血丹";
-        _2.丹药名 = "金坷垃";
+        甲.丹药名 = "一品大还丹";
+        乙.丹药名 = "一品气血丹";
+        丙.丹药名 = "金坷垃";
 
         // Progress is a fraction, 0.6 meaning 60% of the bar.
         进度条 = 0.6f;

@@ -12,34 +12,34 @@ public class 修真_练功房视图 : BaseViewModel<修真_练功房视图>
     protected override void OnStart()
     {
 
-        var _ = new 练功房内容视图();
-        var _1 = new 练功房内容视图();
-        var _2 = new 练功房内容视图();
-        练功房内容列表.Add(_);
-        练功房内容列表.Add(_1);
-        练功房内容列表.Add(_2);
+        var 甲 = new 练功房内容视图();
+        var 乙 = new 练功房内容视图();
+        var 丙 = new 练功房内容视图();
+        练功房内容列表.Add(甲);
+        练功房内容列表.Add(乙);
+        练功房内容列表.Add(丙);
 
         // Per room: speed-up value, room label, daily minutes, progress fraction and required
         // rank, as display text.
-        _.修炼加速值 = 100;
-        _.房号 = "一";
-        _.每日分钟数 = 60;
+        甲.修炼加速值 = 100;
+        甲.房号 = "一";
+        甲.每日分钟数 = 60;
         // Progress is a fraction of the bar, 0.8 meaning 80%.
-        _.练功进度条 = 0.8f;
+        甲.练功进度条 = 0.8f;
         // The requirement is shown as text; nothing here compares it with 师门职位.
-        _.需求 = "内门弟子";
+        甲.需求 = "内门弟子";
 
-        _1.修炼加速值 = 150;
-        _1.房号 = "二";
-        _1.每日分钟数 = 100;
-        _1.练功进度条 = 0.6f;
-        _1.需求 = "大师兄";
+        乙.修炼加速值 = 150;
+        乙.房号 = "二";
+        乙.每日分钟数 = 100;
+        乙.练功进度条 = 0.6f;
+        乙.需求 = "大师兄";
 
-        _2.修炼加速值 = 200;
-        _2.房号 = "三";
-        _2.每日分钟数 = 120;
-        _2.练功进度条 = 0.3f;
-        _2.需求 = "无敌掌门人";
+        丙.修炼加速值 = 200;
+        丙.房号 = "三";
+        丙.每日分钟数 = 120;
+        丙.练功进度条 = 0.3f;
+        丙.需求 = "无敌掌门人";
 
         // Same sample values as the sect screen, kept on a separate instance.
         师门贡献 = 20230320;

@@ -55,48 +55,48 @@ public class 修真_背包视图 : BaseViewModel<修真_背包视图>
         项链.是否有物品 = true;
         
         // Five sample bag entries; list order is display order.
-        var _ = new 背包物品视图();
-        var _1 = new 背包物品视图();
-        var _2 = new 背包物品视图();
-        var _3 = new 背包物品视图();
-        var _4 = new 背包物品视图();
-        背包物品列表.Add(_);
-        背包物品列表.Add(_1);
-        背包物品列表.Add(_2);
-        背包物品列表.Add(_3);
-        背包物品列表.Add(_4);
+        var 甲 = new 背包物品视图();
+        var 乙 = new 背包物品视图();
+        var 丙 = new 背包物品视图();
+        var 丁 = new 背包物品视图();
+        var 戊 = new 背包物品视图();
+        背包物品列表.Add(甲);
+        背包物品列表.Add(乙);
+        背包物品列表.Add(丙);
+        背包物品列表.Add(丁);
+        背包物品列表.Add(戊);
 
-        _.数量 = 3;
-        _1.数量 = 4;
-        _2.数量 = 99;
-        _3.数量 = 25;
-        _4.数量 = 183;
+        甲.数量 = 3;
+        乙.数量 = 4;
+        丙.数量 = 99;
+        丁.数量 = 25;
+        戊.数量 = 183;
         
-        _.标签 = "一阶";
-        _1.标签 = "二阶";
-        _2.标签 = "三阶";
-        _3.标签 = "四阶";
-        _4.标签 = "顶级";
+        甲.标签 = "一阶";
+        乙.标签 = "二阶";
+        丙.标签 = "三阶";
+        丁.标签 = "四阶";
+        戊.标签 = "顶级";
 
-        _.是否选中 = false;
-        // Only _1 is both selected and holding an item; the other four are shown as empty and
+        甲.是否选中 = false;
+        // Only 乙 is both selected and holding an item; the other four are shown as empty and
         // unselected.
-        _1.是否选中 = true;
-        _2.是否选中 = false;
-        _3.是否选中 = false;
-        _4.是否选中 = false;
+        乙.是否选中 = true;
+        丙.是否选中 = false;
+        丁.是否选中 = false;
+        戊.是否选中 = false;
 
-        _.是否有物品 = false;
-        _1.是否有物品 = true;
-        _2.是否有物品 = false;
-        _3.是否有物品 = false;
-        _4.是否有物品 = false;
+        甲.是否有物品 = false;
+        乙.是否有物品 = true;
+        丙.是否有物品 = false;
+        丁.是否有物品 = false;
+        戊.是否有物品 = false;
 
-        _.图片名 = "七叶莲";
-        _1.图片名 = "七霞莲";
-        _2.图片名 = "乌石";
-        _3.图片名 = "云精石";
-        _4.图片名 = "兰青";
+        甲.图片名 = "七叶莲";
+        乙.图片名 = "七霞莲";
+        丙.图片名 = "乌石";
+        丁.图片名 = "云精石";
+        戊.图片名 = "兰青";
         
         // Capacity is independent of the list length; five entries sit in a bag of 1234 slots.
         背包格子数 = 1234;
