@@ -29,8 +29,8 @@ public class TopAutoDestroy : MonoBehaviour
         {
             // Requires a DataContext whose Source is a MessageViewModel. The view model is removed
             // here, not the GameObject.
-            var dataContext = (顶部冒泡消息视图.MessageViewModel)GetComponent<DataContext>().Source;
-            顶部冒泡消息视图.Remove(dataContext);
+            var message = (顶部冒泡消息视图.MessageViewModel)GetComponent<DataContext>().Source;
+            顶部冒泡消息视图.Remove(message);
         }
     }
 
